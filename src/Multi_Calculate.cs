@@ -246,6 +246,7 @@ namespace GalleNix
                                     change_data.Add(dir);
                                 }
                                 Fl.file_out(filename_pro, Model_adress, data_total, change_data, total_data);
+                                filename_pro = Model_adress;
                                     
                             }
                             else if (data_arr[num].ToString() == "[Input_Directry_Change]")
@@ -289,6 +290,7 @@ namespace GalleNix
                                     change_data.Add(data_arr[num + 3].ToString().Replace("*", ""));
                                 }
                                 Fl.file_out(filename_pro, Model_adress, data_total, change_data, total_data);
+                                filename_pro = Model_adress;
                                 
                             }
 

@@ -58,9 +58,10 @@ namespace GalleNix.Tests
             string log = File.ReadAllText(Path.Combine(hymco, "multi_log.txt"));
             Assert.Contains(@"Basin(2): f=0.8 k=0.2 in\rain.csv -> out\basin2.csv", log);
             Assert.Contains(@"Basin(1): f=0.9 k=0.3 in\rain.csv -> out\basin1.csv", log);
-            Assert.Contains(@"Basin(2): f=0.5 k=0.5 in2\rain.csv ->", log);
+            Assert.Contains(@"Basin(2): f=0.5 k=0.5 in2\rain.csv -> out2\basin2.csv", log);
             string model = File.ReadAllText(Path.Combine(hymco, "Multi_Calculate.xml"));
             Assert.Contains(@"Value=""in2\rain.csv""", model);
+            Assert.Contains(@"Value=""out2\basin2.csv""", model);
         }
 
         [Fact]
