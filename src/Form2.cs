@@ -45,7 +45,6 @@ namespace GalleNix
 
         private void button_cancel_Click(object sender, EventArgs e)
         {
-            check_ok = false;
             Close();
         }
 
