@@ -65,9 +65,9 @@ namespace GalleNix
         }
         /// <summary>
         /// Handles every CalElement whose Model equals model_name_pass[0], reading forward until
-        /// model_name_pass[1] Variable elements have been seen. check 0 returns the model name, the
-        /// last attribute value, then the Value texts. Any other check returns flat (line number,
-        /// text) pairs, which file_out uses to replace values in place.
+        /// model_name_pass[1] Variable elements have been seen or the element ends. check 0 returns
+        /// the model name, the last attribute value, then the Value texts. Any other check returns
+        /// flat (line number, text) pairs, which file_out uses to replace values in place.
         /// </summary>
         public ArrayList file_in(string filename, int check, ArrayList model_name_pass)
         {// open the file to load the datagridview / optput.xml , return value to check==0?buf:datagridview
@@ -110,7 +110,12 @@ namespace GalleNix
                             for (int num = 0; num < (int)model_name_pass[1]; )
                             {//read para one by one
 
-                                reader_load.Read();
+                                // Stops at the end of the element or of the file, so an element
+                                // with fewer Variables takes none from the elements after it.
+                                if (!reader_load.Read() || (reader_load.NodeType == System.Xml.XmlNodeType.EndElement && reader_load.Name == "CalElement"))
+                                {
+                                    break;
+                                }
                                 if (reader_load.Name == "Variable")
                                 {//find Variable(para
                                     for (int attr_index = 0; attr_index < reader_load.AttributeCount; attr_index++)
@@ -225,10 +230,13 @@ namespace GalleNix
                             string[] ans = { " Value=" };
                             // Only the text after the last " Value=" is changed, so equal text
                             // earlier on the line stays as it is. Every match inside that last
-                            // part is replaced.
+                            // part is replaced; an empty old text has the new one put after the
+                            // opening quote.
                             string[] buf_split = buf_in[i].ToString().Split(ans, StringSplitOptions.None);
                             int buf_split_count = buf_split.Count();
-                            buf_split[buf_split_count - 1] = buf_split[buf_split_count - 1].Replace((string)buf_out[j + 1], (string)buf_datagridview[loc_datagridview]);
+                            buf_split[buf_split_count - 1] = ((string)buf_out[j + 1]).Length == 0
+                                ? buf_split[buf_split_count - 1].Insert(1, (string)buf_datagridview[loc_datagridview])
+                                : buf_split[buf_split_count - 1].Replace((string)buf_out[j + 1], (string)buf_datagridview[loc_datagridview]);
                             string buf_joint = buf_split[0];
                             for (int count_split = 1; count_split < buf_split_count; count_split++)
                             {
@@ -254,9 +262,9 @@ namespace GalleNix
                 if (sw != null) ((IDisposable)sw).Dispose();
             }
 
-            // For example, model.xml becomes modelProjectFile.xml. Every ".xml" in the path is
-            // replaced, not only the extension.
-            string filename_out_pro = filename_in.Replace(".xml", "ProjectFile.xml");//seek if there is projectfile
+            // For example, model.xml becomes modelProjectFile.xml. Only the extension is
+            // replaced, whatever it is.
+            string filename_out_pro = Path.ChangeExtension(filename_in, null) + "ProjectFile.xml";//seek if there is projectfile
 
             ArrayList buf_in_pro = new ArrayList();
 
@@ -276,7 +284,7 @@ namespace GalleNix
                     if (sr != null) ((IDisposable)sr).Dispose();
                 }
 
-                string out_file_buf = filename_out.Replace(".xml", "ProjectFile.xml");
+                string out_file_buf = Path.ChangeExtension(filename_out, null) + "ProjectFile.xml";
                 // Splits on both separators to take the bare file name.
                 string[] out_file = filename_out.Split('\\', '/');
 
@@ -329,9 +337,10 @@ namespace GalleNix
             // These values carry over between nodes. An end tag, having no attributes, is recorded
             // with the Model and ShapeKind of the last node that had them.
             string model_name = "", buf_name = "", type_buf = "", name_buf = "";
+            XmlTextReader reader_load = null;
             try
             {
-                XmlTextReader reader_load = new XmlTextReader(filename);
+                reader_load = new XmlTextReader(filename);
                 reader_load.XmlResolver = null;
 
                 while (reader_load.Read())
@@ -385,6 +394,7 @@ namespace GalleNix
             }
             catch
             {
+                if (reader_load != null) reader_load.Close();
                 MessageBox.Show("No this file", "Error");
                 return true;
             }

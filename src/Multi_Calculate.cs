@@ -300,9 +300,8 @@ namespace GalleNix
                        System.IO.Directory.SetCurrentDirectory(hymco_dir);
                     Process p = new Process();
                     p.StartInfo.FileName = "cmd.exe";
-                    // /K keeps cmd open after hymco ends, so the stream only closes once cmd is
-                    // killed below.
-                    p.StartInfo.Arguments = "/K hymco.exe -c Multi_CalculateProjectFile.xml";
+                    // /C ends cmd with hymco, so the stream closes once hymco is done.
+                    p.StartInfo.Arguments = "/C hymco.exe -c Multi_CalculateProjectFile.xml";
                     p.StartInfo.UseShellExecute = false;
                     p.StartInfo.CreateNoWindow = true;
                     p.StartInfo.RedirectStandardOutput = true;
@@ -312,17 +311,18 @@ namespace GalleNix
                     string stdout = p.StandardOutput.ReadToEnd();
                     while (stdout != null)
                     {
-                        multi_log.Add(stdout);
                         stdout = stdout.Replace("\r\r\n", "\n");
+                        multi_log.Add(stdout);
                         Debug.Listeners.Add(new TextWriterTraceListener(Console.Out));
                         stdout = p.StandardOutput.ReadLine();
                     }
+                    p.WaitForExit();
                     if (!p.HasExited)
                     {
                         p.Kill();
-                        p.Close();
-                        p.Dispose();
                     }
+                    p.Close();
+                    p.Dispose();
                     //マルチ複数回使用時に配列リセットは絶対必須
                     data_arr.Clear();
                 }

@@ -99,6 +99,8 @@ namespace GalleNix
                 p.StartInfo.CreateNoWindow = true;
                 p.StartInfo.RedirectStandardOutput = true;
                 p.Start();
+                // The optimiser's output is read and dropped, so a full pipe never stops it.
+                p.BeginOutputReadLine();
 
                 ArrayList Lines = new ArrayList();
                 
@@ -289,9 +291,9 @@ namespace GalleNix
                 if (!p.HasExited)
                 {
                     p.Kill();
-                    p.Close();
-                    p.Dispose();
                 }
+                p.Close();
+                p.Dispose();
             }
         }
 
@@ -308,23 +310,22 @@ namespace GalleNix
                 Process p = new Process();
                 p.StartInfo.FileName = "cmd.exe";
                 // Quotes are removed from the name so it can't break the quoted argument.
-                p.StartInfo.Arguments = "/K hymco.exe -c \"" + (filename_pro ?? "").Replace("\"", "") + "\"";
+                p.StartInfo.Arguments = "/C hymco.exe -c \"" + (filename_pro ?? "").Replace("\"", "") + "\"";
                 p.StartInfo.UseShellExecute = false;
                 p.StartInfo.CreateNoWindow = true;
                 p.StartInfo.RedirectStandardOutput = true;
 
                 p.Start();
                 string stdout = p.StandardOutput.ReadToEnd();
-                // With /K cmd stays open after hymco, so ReadToEnd and WaitForExit only return
-                // once cmd ends another way.
+                // With /C cmd ends with hymco, so ReadToEnd and WaitForExit return then.
                 p.WaitForExit();
 
                 if (!p.HasExited)
                 {
                     p.Kill();
-                    p.Close();
-                    p.Dispose();
                 }
+                p.Close();
+                p.Dispose();
             }
             
         }

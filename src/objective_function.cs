@@ -205,8 +205,8 @@ namespace GalleNix
                 try
                 {
                     // With "s" both times must be plain numbers; any other value parses them as
-                    // dates. If parsing fails, the message is shown, phase_time stays 0 and the
-                    // fitness is 1.
+                    // dates. If parsing fails, the message is shown, phase_time is infinite and
+                    // the fitness is 0.
                     if (time_type == "s")
                     {
                         phase_time = (double.Parse(t_cal) - double.Parse(t_obs));
@@ -224,6 +224,7 @@ namespace GalleNix
                 catch
                 {
                     System.Windows.Forms.MessageBox.Show("TimeType is error", "Error");
+                    phase_time = double.PositiveInfinity;
                 }
 
                 ar_ob_by.Add(phase_time);
@@ -248,9 +249,9 @@ namespace GalleNix
                 ob_vol = (value_cal - value_obs) / value_obs;
 
                 ar_ob_by.Add(ob_vol);
-                // Simulated total 110 against observed 100 gives 0.1 and a fitness of about 0.909.
-                // Under-prediction gives a fitness above 1.
-                ar_ob_by.Add(1 / (ob_vol + 1));
+                // Simulated total 110 against observed 100 gives 0.1 and a fitness of about 0.909,
+                // as does 90 against 100.
+                ar_ob_by.Add(1 / (Math.Abs(ob_vol) + 1));
                 return ar_ob_by;
             }
             else

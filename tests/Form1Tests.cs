@@ -1,5 +1,7 @@
+using System.Collections;
 using System.IO;
 using System.Linq;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using System.Xml.Linq;
 using Xunit;
@@ -10,6 +12,7 @@ namespace GalleNix.Tests
 {
     public class Form1Tests
     {
+        // Basin(1) k is left empty.
         const string Model = @"<?xml version=""1.0"" encoding=""utf-8""?>
 <SCF>
   <CalElement Model=""Basin"" ShapeKind=""Polygon"" ElementName=""Basin(2)"">
@@ -21,7 +24,7 @@ namespace GalleNix.Tests
   </CalElement>
   <CalElement Model=""Basin"" ShapeKind=""Polygon"" ElementName=""Basin(1)"">
     <Variable Name=""f"" Value=""0.7"" />
-    <Variable Name=""k"" Value=""0.4"" />
+    <Variable Name=""k"" Value="""" />
   </CalElement>
 </SCF>
 ";
@@ -57,7 +60,7 @@ namespace GalleNix.Tests
             Assert.Equal("Basin(2)", grid.Rows[0].HeaderCell.Value);
             Assert.Equal("Basin(1)", grid.Rows[1].HeaderCell.Value);
             Assert.Equal(new object[] { "0.5", "0.25", "*", "*" }, grid.Rows[0].Cells.Cast<DataGridViewCell>().Select(c => c.Value));
-            Assert.Equal(new object[] { "0.7", "0.4", "*", "*" }, grid.Rows[1].Cells.Cast<DataGridViewCell>().Select(c => c.Value));
+            Assert.Equal(new object[] { "0.7", "", "*", "*" }, grid.Rows[1].Cells.Cast<DataGridViewCell>().Select(c => c.Value));
         }
 
         [Fact]
@@ -74,6 +77,20 @@ namespace GalleNix.Tests
             Assert.Equal(@"    <Variable Name=""k"" Value=""0.9"" />", saved[11]);
             Assert.Equal(model.Where((line, i) => i != 11), saved.Where((line, i) => i != 11));
             Assert.Equal(@"  <SCFile FileName=""new.xml"" />", File.ReadAllLines(Path.Combine(dir, "newProjectFile.xml"))[2]);
+
+            form.save_model(Path.Combine(dir, "upper.XML"));
+            Assert.Equal(saved, File.ReadAllLines(Path.Combine(dir, "upper.XML")));
+            Assert.Equal(@"  <SCFile FileName=""upper.XML"" />", File.ReadAllLines(Path.Combine(dir, "upperProjectFile.xml"))[2]);
+        }
+
+        [Fact]
+        public void Reading_an_element_stops_at_its_end_when_it_lacks_a_parameter()
+        {
+            string file = Path.GetTempFileName();
+            File.WriteAllText(file, Model.Replace(@"    <Variable Name=""k"" Value="""" />", ""));
+            Task<ArrayList> read = Task.Run(() => new FileIO().file_in(file, 0, new ArrayList { "Basin", 2, "f", "k" }));
+            Assert.True(read.Wait(10000));
+            Assert.Equal(new object[] { "Basin", "Basin(2)", "0.5", "0.25", "Basin", "Basin(1)", "0.7" }, read.Result.Cast<object>());
         }
 
         [Fact]

@@ -31,6 +31,14 @@ namespace GalleNix.Tests
         }
 
         [Fact]
+        public void Volume_error_scores_under_prediction_as_over_prediction()
+        {
+            ArrayList result = new objective_function(Series("0,0", "3600,2"), Series("0,1", "3600,3")).ob_cal("流出ボリューム誤差", "s");
+            Assert.Equal(-0.5, (double)result[0], 9);
+            Assert.Equal(1 / 1.5, (double)result[1], 9);
+        }
+
+        [Fact]
         public void Peak_time_with_dates_is_the_difference_in_seconds()
         {
             objective_function obj = new objective_function(
