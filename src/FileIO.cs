@@ -206,10 +206,10 @@ namespace GalleNix
             }
             finally
             {
-                if (sr != null) ((IDisposable)sr).Dispose();
+                sr.Dispose();
             }
 
-            StreamWriter sw = new StreamWriter(filename_out, false, System.Text.Encoding.GetEncoding(65001));//初始化之UTF-8
+            StreamWriter sw = new StreamWriter(filename_out, false, System.Text.Encoding.UTF8);//初始化之UTF-8
             try
             {
                 //open output stream
@@ -259,7 +259,7 @@ namespace GalleNix
             }
             finally
             {
-                if (sw != null) ((IDisposable)sw).Dispose();
+                sw.Dispose();
             }
 
             // For example, model.xml becomes modelProjectFile.xml. Only the extension is
@@ -281,14 +281,14 @@ namespace GalleNix
                 }
                 finally
                 {
-                    if (sr != null) ((IDisposable)sr).Dispose();
+                    sr.Dispose();
                 }
 
                 string out_file_buf = Path.ChangeExtension(filename_out, null) + "ProjectFile.xml";
                 // Splits on both separators to take the bare file name.
                 string[] out_file = filename_out.Split('\\', '/');
 
-                sw = new StreamWriter(out_file_buf, false, System.Text.Encoding.GetEncoding(65001));//初始化之UTF-8
+                sw = new StreamWriter(out_file_buf, false, System.Text.Encoding.UTF8);//初始化之UTF-8
                 try
                 {
                     //open output stream
@@ -314,7 +314,7 @@ namespace GalleNix
                 }
                 finally
                 {
-                    if (sw != null) ((IDisposable)sw).Dispose();
+                    sw.Dispose();
                 }
 
             }
@@ -560,7 +560,7 @@ namespace GalleNix
             }
             finally
             {
-                if (sr != null) ((IDisposable)sr).Dispose();
+                sr.Dispose();
             }
             int num_component = all_elementname_number.Count;
 
@@ -581,7 +581,7 @@ namespace GalleNix
             {
                 System.IO.File.Delete(filewrite_path);
             }
-            StreamWriter fs = new StreamWriter(filewrite_path, true, System.Text.Encoding.GetEncoding(65001));
+            StreamWriter fs = new StreamWriter(filewrite_path, true, System.Text.Encoding.UTF8);
             try
             {//open output stream
                 int line = int.Parse(component_line[0].ToString());
@@ -595,7 +595,7 @@ namespace GalleNix
             }
             finally
             {
-                if (fs != null) ((IDisposable)fs).Dispose();
+                fs.Dispose();
 
             }
 
@@ -651,7 +651,7 @@ namespace GalleNix
 
                 }
                 //ルピッシュを実施したら、ここの動作
-                fs = new StreamWriter(filewrite_path, true, System.Text.Encoding.GetEncoding(65001));
+                fs = new StreamWriter(filewrite_path, true, System.Text.Encoding.UTF8);
                 try
                 {//open output stream
                     for (int j = 0; j < buf_file_sort.Count - 1; j = j + 3)
@@ -668,14 +668,14 @@ namespace GalleNix
                 }
                 finally
                 {
-                    if (fs != null) ((IDisposable)fs).Dispose();
+                    fs.Dispose();
                 }
 
             }
 
             //end
 
-            fs = new StreamWriter(filewrite_path, true, System.Text.Encoding.GetEncoding(65001));
+            fs = new StreamWriter(filewrite_path, true, System.Text.Encoding.UTF8);
             try
             {//open output stream
                 int all_count = component_line.Count;
@@ -690,7 +690,7 @@ namespace GalleNix
             }
             finally
             {
-                if (fs != null) ((IDisposable)fs).Dispose();
+                fs.Dispose();
             }
 
         }
