@@ -355,15 +355,15 @@ namespace GalleNix
                         reader_load.MoveToAttribute(at);
                         if (reader_load.Name == "Model")
                         {
-                            model_name = reader_load.GetAttribute(at).ToString();
+                            model_name = reader_load.GetAttribute(at);
                         }
                         else if (reader_load.Name == "ShapeKind")
                         {
-                            type_buf = reader_load.GetAttribute(at).ToString();
+                            type_buf = reader_load.GetAttribute(at);
                         }
                         else if (reader_load.Name == "ElementName")
                         {
-                            name_buf = reader_load.GetAttribute(at).ToString();
+                            name_buf = reader_load.GetAttribute(at);
                             try
                             {
                                 // Takes the text between the first pair of parentheses, so X(12)
@@ -448,7 +448,7 @@ namespace GalleNix
                         reader_load_2.MoveToAttribute(at);
                         if (reader_load_2.Name == "Model")
                         {
-                            model_name = reader_load_2.GetAttribute(at).ToString();
+                            model_name = reader_load_2.GetAttribute(at);
                         }
                     }
 
@@ -470,7 +470,7 @@ namespace GalleNix
                                     reader_load_2.MoveToAttribute(at);
                                     if (reader_load_2.Name == "Name")
                                     {
-                                        para_name_buf.Add(reader_load_2.GetAttribute(at).ToString());
+                                        para_name_buf.Add(reader_load_2.GetAttribute(at));
                                     }
                                 } //end for 
                             }

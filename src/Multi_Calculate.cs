@@ -174,7 +174,6 @@ namespace GalleNix
                                 //変換しようとしてるファイルの成形
                                 ArrayList change_data = new ArrayList();
 
-                                ArrayList data_total = new ArrayList();
                                 // Value lines start two lines after the model name and run until a
                                 // line starting with '['; a block with no closing header runs off
                                 // the end of data_arr.
@@ -190,7 +189,7 @@ namespace GalleNix
                                         change_data.Add(chage_arr[k]);
                                     }
                                 }
-                                data_total = Fl.file_in(filename_pro, 1, total_data);
+                                ArrayList data_total = Fl.file_in(filename_pro, 1, total_data);
                                 Fl.file_out(filename_pro, Model_adress, data_total, change_data, total_data);
                                 // Later sections in the same block edit the file just written, so
                                 // changes build up in Model_adress.
@@ -227,8 +226,7 @@ namespace GalleNix
                                 total_data.Add(model_name);
                                 total_data.Add(((ArrayList)Para_name[para_num]).Count);
                                 total_data.Add((data_arr[num + 2]));
-                                ArrayList data_total = new ArrayList();
-                                data_total = Fl.file_in(filename_pro, 2, total_data);
+                                ArrayList data_total = Fl.file_in(filename_pro, 2, total_data);
                                
                                 
                                 
@@ -277,8 +275,7 @@ namespace GalleNix
                                 total_data.Add(model_name);
                                 total_data.Add(((ArrayList)Para_name[para_num]).Count);
                                 total_data.Add((data_arr[num + 2]));
-                                ArrayList data_total = new ArrayList();
-                                data_total = Fl.file_in(filename_pro, 2, total_data);
+                                ArrayList data_total = Fl.file_in(filename_pro, 2, total_data);
 
 
 

@@ -40,12 +40,9 @@ namespace GalleNix
             if (!f2.check_ok) return;
 
             int Cal_count = f2.Cal_count;
-            ArrayList Minimum_Parameter = new ArrayList();
-            ArrayList Initial_Parameter = new ArrayList();
-            ArrayList Maximum_Parameter = new ArrayList();
-            Minimum_Parameter = f2.Minimum_data();
-            Initial_Parameter = f2.Initial_data();
-            Maximum_Parameter = f2.Maximum_data();
+            ArrayList Minimum_Parameter = f2.Minimum_data();
+            ArrayList Initial_Parameter = f2.Initial_data();
+            ArrayList Maximum_Parameter = f2.Maximum_data();
             string Filename_of_cal = f2.Filename_of_cal;
             string Filename_of_obs = f2.Filename_of_obs;
             string Modelname = f2.Modelname;
@@ -129,13 +126,10 @@ namespace GalleNix
                 }
                 FileIO Fl = new FileIO();
 
-                ArrayList ALL_Para_Out = new ArrayList();
-                ArrayList ALL_Para_Data = new ArrayList();
-                ALL_Para_Out = Fl.file_in(filename, 1, model_pass);
-                ALL_Para_Data = Fl.read_datagrid(dataGridView1, 1);
-                string filename_all = filename;
-                int dir_count = (filename_all.Split('\\')).Count();
-                string change_dir = filename_all.Split('\\')[dir_count-1];
+                ArrayList ALL_Para_Out = Fl.file_in(filename, 1, model_pass);
+                ArrayList ALL_Para_Data = Fl.read_datagrid(dataGridView1, 1);
+                int dir_count = filename.Split('\\').Count();
+                string change_dir = filename.Split('\\')[dir_count-1];
                 string Model_adress = filename.Replace(change_dir, "Parameter_identification.xml");
                 Fl.file_out(filename, Model_adress, ALL_Para_Out, ALL_Para_Data, model_pass);
 

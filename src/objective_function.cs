@@ -33,9 +33,9 @@ namespace GalleNix
                     {
                         if (line_data.Length > 0)
                         {
-                            time = line_data.Split(',')[0].ToString();
+                            time = line_data.Split(',')[0];
                             buf_cal_time.Add(time);
-                            value_cal = double.Parse(line_data.Split(',')[1].ToString());
+                            value_cal = double.Parse(line_data.Split(',')[1]);
                             buf_cal.Add(value_cal);
                         }
                     }
@@ -53,9 +53,9 @@ namespace GalleNix
                     {
                         if (line_data.Length > 0)
                         {
-                            time = line_data.Split(',')[0].ToString();
+                            time = line_data.Split(',')[0];
                             buf_obs_time.Add(time);
-                            value_obs = double.Parse(line_data.Split(',')[1].ToString());
+                            value_obs = double.Parse(line_data.Split(',')[1]);
                             buf_obs.Add(value_obs);
                         }
                     }
