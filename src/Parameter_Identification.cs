@@ -119,8 +119,8 @@ namespace GalleNix
                     {
                         if (dataGridView1[i, j].Value.ToString() != "*")
                         {
-                            int Minimum_number = int.Parse(dataGridView1[i, j].Value.ToString());
-                            dataGridView1[i - (int)model_pass[1], j].Value = Initial_Parameter[Minimum_number].ToString();
+                            int group_number = int.Parse(dataGridView1[i, j].Value.ToString());
+                            dataGridView1[i - (int)model_pass[1], j].Value = Initial_Parameter[group_number].ToString();
                         }
                     }
                 }
@@ -141,21 +141,21 @@ namespace GalleNix
 
                 objective_function obj = new objective_function(Filename_of_cal, Filename_of_obs);
 
-                // ob_cal returns the display text at [0] and the numeric score at [1]; it is
-                // called twice, so the score is computed twice.
-                string temporary = obj.ob_cal(Ob_func, Time_type)[0].ToString();
-                double temporary_n = double.Parse(obj.ob_cal(Ob_func, Time_type)[1].ToString());
-                f3.best(temporary_n, 0);
+                // ob_cal returns the raw score at [0] and the fitness at [1]; it is called
+                // twice, so the score is computed twice.
+                string raw_score = obj.ob_cal(Ob_func, Time_type)[0].ToString();
+                double fitness = double.Parse(obj.ob_cal(Ob_func, Time_type)[1].ToString());
+                f3.best(fitness, 0);
 
                 // "cmpeeObjVal 0.dat" returns the score of the first run, made with the initial
                 // values.
                 using (var sw = new StreamWriter("cmpeeObjVal 0.dat"))
                 {
-                    sw.WriteLine(temporary_n);
+                    sw.WriteLine(fitness);
                     sw.Close();
                 }
                
-                text = "1          " + temporary + "       ";
+                text = "1          " + raw_score + "       ";
                 for (int i = 0; i < Initial_Parameter.Count; i++)
                 {
                     text = text + Initial_Parameter[i].ToString() + "       ";
@@ -209,8 +209,8 @@ namespace GalleNix
                         {
                             if (dataGridView1[j, k].Value.ToString() != "*")
                             {
-                                int Minimum_number = int.Parse(dataGridView1[j, k].Value.ToString());
-                                dataGridView1[j - (int)model_pass[1], k].Value = dat_last[Minimum_number + 1];
+                                int group_number = int.Parse(dataGridView1[j, k].Value.ToString());
+                                dataGridView1[j - (int)model_pass[1], k].Value = dat_last[group_number + 1];
                             }
                         }
                     }
@@ -227,16 +227,16 @@ namespace GalleNix
                     read_cal.calculate("Parameter_identificationProjectFile.xml", hymco_dir);
                     objective_function obj0 = new objective_function(Filename_of_cal, Filename_of_obs);
 
-                    temporary = obj0.ob_cal(Ob_func, Time_type)[0].ToString();
-                    temporary_n = double.Parse(obj0.ob_cal(Ob_func, Time_type)[1].ToString());
-                    f3.best(temporary_n, i);
+                    raw_score = obj0.ob_cal(Ob_func, Time_type)[0].ToString();
+                    fitness = double.Parse(obj0.ob_cal(Ob_func, Time_type)[1].ToString());
+                    f3.best(fitness, i);
 
                     using (var sw = new StreamWriter("cmpeeObjVal " + dat_last[dat_last.Count() - 1] + ".dat"))
                     {
                         // The last evaluation writes 99999 instead of its score.
                         if (i < Cal_count-1)
                         {
-                            sw.WriteLine(temporary_n);
+                            sw.WriteLine(fitness);
 
                         }
                         else
@@ -245,7 +245,7 @@ namespace GalleNix
                         }
                         sw.Close();
                     }
-                    text = (i + 1) + "          " + temporary + "       " + Lines[i].ToString();
+                    text = (i + 1) + "          " + raw_score + "       " + Lines[i].ToString();
                     f3.textDisplay1(text);
 
                     break;
