@@ -54,23 +54,23 @@ namespace GalleNix
 
                 }
                 //MultiCalculationに"[Calculate_start]","[Calculate_end]"の数を数える
-                int S = 0, E = 0;
+                int start_count = 0, end_count = 0;
                 for (int i = 0; i < file_all.Count; i++)
                 {
                     
                     // Markers must match the whole line exactly; trailing spaces or other case
                     // make the block invisible to the count.
                     if ((String)file_all[i] == "[Calculate_start]")
-                        S++;
+                        start_count++;
                     else if ((String)file_all[i] == "[Calculate_end]")
-                        E++;
+                        end_count++;
                 }
 
 
 
 
                 // Only the two counts are compared, so out-of-order markers still pass this check.
-                if (S != E)
+                if (start_count != end_count)
                 {
 
                     MessageBox.Show("Numbers of start and end are difference", "DataError");
@@ -78,24 +78,24 @@ namespace GalleNix
 
                 else
                 {
-                    int error_check=0;
+                    int block_number=0;
                     try
                     {
                        // Block i is found by counting start markers: lines from the (i+1)th
                        // [Calculate_start] up to the next one belong to block i.
-                       for (int i = 0; i < S; i++)
+                       for (int i = 0; i < start_count; i++)
                     {
                         // One-based number of the block being processed, reported if a cast fails.
-                        error_check++;
+                        block_number++;
                         ArrayList data_arr = new ArrayList();
-                        int smn = -1, num;
+                        int marker_index = -1, num;
                         for (num = 0; num < file_all.Count; num++)
                         {
                             if(file_all[num].ToString()=="[Calculate_start]")
-                                smn++;
-                            if(smn==i)
+                                marker_index++;
+                            if(marker_index==i)
                                 data_arr.Add(file_all[num]);
-                            else if(smn==(i+1))
+                            else if(marker_index==(i+1))
                                 break;
                         }
                         bool flag = false;
@@ -181,12 +181,12 @@ namespace GalleNix
                                 {
                                     // Values may be split by spaces or tabs; runs of separators
                                     // add empty entries to change_data.
-                                    string[] chage_arr = (data_arr[num + 3 + j].ToString()).Split(' ', '\t');
-                                    for (int k = 0; k < chage_arr.Count(); k++)
+                                    string[] change_arr = (data_arr[num + 3 + j].ToString()).Split(' ', '\t');
+                                    for (int k = 0; k < change_arr.Count(); k++)
                                     {
 
 
-                                        change_data.Add(chage_arr[k]);
+                                        change_data.Add(change_arr[k]);
                                     }
                                 }
                                 ArrayList data_total = Fl.file_in(filename_pro, 1, total_data);
@@ -327,7 +327,7 @@ namespace GalleNix
             }
                     catch (InvalidCastException ex)
                     {
-                        MessageBox.Show("Calculate No."+error_check.ToString()+" have some errors", "Error");
+                        MessageBox.Show("Calculate No."+block_number.ToString()+" have some errors", "Error");
                         MessageBox.Show(ex.ToString(), "Error");
                     }
                     // multi_log.txt goes to the current directory, which is hymco_dir once any
