@@ -151,9 +151,9 @@ namespace GalleNix
 
                                                     string[] All_value = reader_load.GetAttribute(att_ind).Split('\\');
 
-                                                    int Total_sum = All_value.Count() - 1;
+                                                    int folder_count = All_value.Count() - 1;
                                                     string changebuf = "";
-                                                    for (int i = 0; i < Total_sum; i++)
+                                                    for (int i = 0; i < folder_count; i++)
                                                     {
                                                         changebuf += All_value[i] + "\\";
                                                     }
@@ -264,13 +264,13 @@ namespace GalleNix
 
             // For example, model.xml becomes modelProjectFile.xml. Only the extension is
             // replaced, whatever it is.
-            string filename_out_pro = Path.ChangeExtension(filename_in, null) + "ProjectFile.xml";//seek if there is projectfile
+            string filename_in_pro = Path.ChangeExtension(filename_in, null) + "ProjectFile.xml";//seek if there is projectfile
 
             ArrayList buf_in_pro = new ArrayList();
 
-            if (System.IO.File.Exists(filename_out_pro) == true)
+            if (System.IO.File.Exists(filename_in_pro) == true)
             {//if projectfile exist
-                sr = new StreamReader(filename_out_pro);
+                sr = new StreamReader(filename_in_pro);
                 try
                 {
                     while ((buf = sr.ReadLine()) != null)
@@ -333,7 +333,7 @@ namespace GalleNix
         public bool check_file(string filename)
         {//check the filename for info searching
 
-            ArrayList ATY = new ArrayList();//all Type
+            ArrayList all_shapeKind_name = new ArrayList();//all Type
             // These values carry over between nodes. An end tag, having no attributes, is recorded
             // with the Model and ShapeKind of the last node that had them.
             string model_name = "", buf_name = "", type_buf = "", name_buf = "";
@@ -386,7 +386,7 @@ namespace GalleNix
                     if (buf_name == "CalElement")
                     {
                         all_element_model_name.Add(model_name);
-                        ATY.Add(type_buf);
+                        all_shapeKind_name.Add(type_buf);
                         component_line.Add(reader_load.LineNumber);
                     }
                 }
@@ -408,7 +408,7 @@ namespace GalleNix
             // Keeps distinct Model names in first-seen order, together with the ShapeKind of the
             // first element of each.
             need_element_model_name.Add(all_element_model_name[0]);
-            need_shapeKind_name.Add(ATY[0]);
+            need_shapeKind_name.Add(all_shapeKind_name[0]);
             for (int imEMN = 1; imEMN < all_element_model_name.Count; imEMN++)
             {
                 bool exist = false;
@@ -424,7 +424,7 @@ namespace GalleNix
                 if (!exist)
                 {
                     need_element_model_name.Add(all_element_model_name[imEMN]);
-                    need_shapeKind_name.Add(ATY[imEMN]);
+                    need_shapeKind_name.Add(all_shapeKind_name[imEMN]);
                 }
 
             }
@@ -629,7 +629,7 @@ namespace GalleNix
 
                             if (int.Parse(buf_file_sort[j].ToString()) > int.Parse(buf_file_sort[j + 3].ToString()))
                             {
-                                string buf_name = buf_file_sort[j].ToString();
+                                string buf_number = buf_file_sort[j].ToString();
                                 string buf_comp_s = buf_file_sort[j + 1].ToString();
                                 string buf_comp_e = buf_file_sort[j + 2].ToString();
 
@@ -639,7 +639,7 @@ namespace GalleNix
                                 buf_file_sort[j + 1] = buf_file_sort[j + 4].ToString();
                                 buf_file_sort[j + 2] = buf_file_sort[j + 5].ToString();
 
-                                buf_file_sort[j + 3] = buf_name;
+                                buf_file_sort[j + 3] = buf_number;
                                 buf_file_sort[j + 4] = buf_comp_s;
                                 buf_file_sort[j + 5] = buf_comp_e;
 
