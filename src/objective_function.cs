@@ -69,7 +69,7 @@ namespace GalleNix
         /// </summary>
         public ArrayList ob_cal(string cal_name, string time_type)
         {
-            ArrayList ar_ob_by = new ArrayList();
+            ArrayList result = new ArrayList();
 
             if (cal_name == "Nash指標")
             {
@@ -102,9 +102,9 @@ namespace GalleNix
                 // entries are this value.
                 ob_min = 1 - (ob_sum1 / ob_sum2);
 
-                ar_ob_by.Add(ob_min);
-                ar_ob_by.Add(ob_min);
-                return ar_ob_by;
+                result.Add(ob_min);
+                result.Add(ob_min);
+                return result;
             }
             else if (cal_name == "流量誤差比率")
             {
@@ -132,9 +132,9 @@ namespace GalleNix
                 }
                 ob_min = ob_min / buf_obs.Count;
 
-                ar_ob_by.Add(ob_min);
-                ar_ob_by.Add(1 / (ob_min + 1));
-                return ar_ob_by;
+                result.Add(ob_min);
+                result.Add(1 / (ob_min + 1));
+                return result;
             }
             else if (cal_name == "ピーク流量誤差")
             {
@@ -142,7 +142,7 @@ namespace GalleNix
                 double ob_min = 1;
                 double pram_cal_max = 0.1;
                 double pram_obs_max = 0.1;
-                double error_time = 1;
+                double fitness = 1;
 
                 for (int i = 0; i < buf_cal.Count; i++)
                 {
@@ -162,17 +162,17 @@ namespace GalleNix
 
                 // Both peaks are floored at 0.1. A ratio of 1.2 gives fitness 1/(0.2 + 1) ≈ 0.833.
                 ob_min = pram_cal_max / pram_obs_max;
-                error_time = 1 / (Math.Abs(ob_min - 1) + 1);
+                fitness = 1 / (Math.Abs(ob_min - 1) + 1);
 
-                ar_ob_by.Add(ob_min);
-                ar_ob_by.Add(error_time);
-                return ar_ob_by;
+                result.Add(ob_min);
+                result.Add(fitness);
+                return result;
 
             }
             else if (cal_name == "ピーク生起位相差")
             {
                 //estimation arrival time of peak discharge
-                double ob_min = 0;
+                double peak = 0;
                 DateTime dt_obs;
                 DateTime dt_cal;
                 string t_cal = "0.0";
@@ -183,19 +183,19 @@ namespace GalleNix
                 {
                     // Strict comparison keeps the first of equal peaks. If no value exceeds 0, the
                     // time stays "0.0".
-                    if (ob_min < double.Parse(buf_cal[i].ToString()))
+                    if (peak < double.Parse(buf_cal[i].ToString()))
                     {
-                        ob_min = double.Parse(buf_cal[i].ToString());
+                        peak = double.Parse(buf_cal[i].ToString());
                         t_cal = buf_cal_time[i].ToString();
                     }
                 }
 
-                ob_min = 0;
+                peak = 0;
                 for (int i = 0; i < buf_obs.Count; i++)
                 {
-                    if (ob_min < double.Parse(buf_obs[i].ToString()))
+                    if (peak < double.Parse(buf_obs[i].ToString()))
                     {
-                        ob_min = double.Parse(buf_obs[i].ToString());
+                        peak = double.Parse(buf_obs[i].ToString());
                         t_obs = buf_obs_time[i].ToString();
                     }
                 }
@@ -227,9 +227,9 @@ namespace GalleNix
                     phase_time = double.PositiveInfinity;
                 }
 
-                ar_ob_by.Add(phase_time);
-                ar_ob_by.Add(1 / (Math.Abs(phase_time) + 1));
-                return ar_ob_by;
+                result.Add(phase_time);
+                result.Add(1 / (Math.Abs(phase_time) + 1));
+                return result;
 
             }
             else if (cal_name == "流出ボリューム誤差")
@@ -248,15 +248,15 @@ namespace GalleNix
 
                 ob_vol = (value_cal - value_obs) / value_obs;
 
-                ar_ob_by.Add(ob_vol);
+                result.Add(ob_vol);
                 // Simulated total 110 against observed 100 gives 0.1 and a fitness of about 0.909,
                 // as does 90 against 100.
-                ar_ob_by.Add(1 / (Math.Abs(ob_vol) + 1));
-                return ar_ob_by;
+                result.Add(1 / (Math.Abs(ob_vol) + 1));
+                return result;
             }
             else
             {
-                return ar_ob_by;
+                return result;
             }
         }
     }
